@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace ApiIfood {
+    public abstract class BaseEntity : ModelBaseIfood {
+
+        protected BaseEntity() { }
+
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ApiIfood {
+    [Serializable]
+    public class BaseResponse : ModelBaseIfood {
+        public BaseResponse() { }
+    }
+}

@@ -1,0 +1,28 @@
+using Newtonsoft.Json;
+using System;
+using System.Globalization;
+
+namespace ApiIfood {
+    public class DateTimeJsonConverter : JsonConverter {
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) {
+            if (value is DateTime) {
+                var date = (DateTime)value;
+                writer.WriteValue(
+                        string.Format("{0:yyyy-MM-dd}", date));
+            } else {
+                throw (new Exception("Expected date object value."));
+            }
+        }
+
+        public override object ReadJson(JsonReader reader,
+                        Type objectType, object existingValue, JsonSerializer serializer) {
+            var data = (string)reader.Value;
+            var dia = DateTime.ParseExact(data, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            return dia;
+        }
+
+        public override bool CanConvert(Type objectType) {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ApiIfood
+{
+    public enum RESPONSE_TYPE
+    {
+        JSON
+    }
+}

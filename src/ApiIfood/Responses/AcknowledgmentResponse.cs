@@ -1,0 +1,7 @@
+namespace ApiIfood.Responses {
+    public class AcknowledgmentResponse : BaseResponse {
+        public AcknowledgmentResponse() {
+
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ApiIfood.Responses
+{
+    public class CategoriaLinkResponse : BaseResponse
+    {
+    }
+}

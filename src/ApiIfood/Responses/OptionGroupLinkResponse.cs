@@ -1,0 +1,5 @@
+namespace ApiIfood.Responses
+{
+    public class OptionGroupLinkResponse : BaseResponse {
+    }
+}

@@ -1,0 +1,30 @@
+using ApiIfood.Abstracts;
+using ApiIfood.Requests;
+using ApiIfood.Responses;
+using System.Text;
+
+namespace ApiIfood.Providers
+{
+    public class OptionGroupLinkProvider : API
+    {
+        public OptionGroupLinkResponse postOptionGroupLinkWithProdutoPai(OptionGroupLinkWithPaiRequest categoria, string externalCode)
+        {
+            var uri = new StringBuilder(ProdutoRequest.produtoUri);
+            addUriPathParameter(uri, externalCode);
+            addUriPathParameter(uri, OptionGroupLinkWithPaiRequest.linkEndPoint);
+            return base.requestPost<OptionGroupLinkResponse, OptionGroupLinkWithPaiRequest>(
+                 uri,
+                 categoria);
+        }
+
+        public OptionGroupLinkResponse postOptionGroupLinkWithComplementos(OptionGroupLinkComplementoRequest categoria, string externalCode)
+        {
+            var uri = new StringBuilder(OptionGroupRequest.optionGroupUri );
+            addUriPathParameter(uri, externalCode);
+            addUriPathParameter(uri, ProdutoRequest.linkEndPoint);
+            return base.requestPost<OptionGroupLinkResponse, OptionGroupLinkComplementoRequest>(
+                 uri,
+                 categoria);
+        }
+    }
+}
