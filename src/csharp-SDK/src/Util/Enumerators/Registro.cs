@@ -1,0 +1,8 @@
+namespace Util.Enumerators {
+    public class Registro {
+        public enum Status {
+            ATIVO,
+            INATIVO
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Util.Exceptions {
+    public class ExceptionFP : Exception {
+        public ExceptionFP(string message) : base(message) {
+
+        }
+    }
+}
