@@ -1,0 +1,8 @@
+using ApiIfood.Abstracts;
+
+namespace ApiIfood.Responses.Order
+{
+    public class OrderCard : ModelBaseCard
+    {
+    }
+}

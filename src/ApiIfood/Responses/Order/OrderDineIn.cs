@@ -1,0 +1,15 @@
+using System;
+using Util;
+
+namespace ApiIfood.Responses.Order
+{
+    public class OrderDineIn
+    {
+        public DateTime deliveryDateTime { get; set; }
+
+        public OrderDineIn()
+        {
+            deliveryDateTime = Tool.getDefaultDateTime();
+        }
+    }
+}
