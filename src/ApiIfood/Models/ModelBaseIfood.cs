@@ -9,6 +9,8 @@ namespace ApiIfood {
     public class ModelBaseIfood {
         public ModelBaseIfood() { }
 
+        protected static string VERSAO_1 => API.VERSAO_1;
+
         public string ToJson() {
             var serializeSettings = new JsonSerializerSettings();
             serializeSettings.MissingMemberHandling = MissingMemberHandling.Ignore;
