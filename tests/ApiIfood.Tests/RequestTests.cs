@@ -1,0 +1,72 @@
+using ApiIfood;
+using ApiIfood.Requests;
+using ApiIfood.Requests.Shipping;
+using Entity;
+using System;
+using Util.Exceptions;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ApiIfood.Tests
+{
+    public class RequestTests
+    {
+        [Theory]
+        [InlineData(0, 1, false, "10.005", "AVAILABLE")]
+        [InlineData(1, 1, false, "10", "UNAVAILABLE")]
+        [InlineData(0, 0, false, "10", "UNAVAILABLE")]
+        [InlineData(0, 1, false, "0", "UNAVAILABLE")]
+        [InlineData(0, 1, true, "0", "AVAILABLE")]
+        public void ProdutoInsertTakesDefaultTablePriceAndAvailability(int status, int sincronizar, bool adicional, string preco, string availability)
+        {
+            var tabelaPadrao = Guid.NewGuid();
+            ConnectionIfoodCore.get.TabelaPrecoPadrao__Ide = tabelaPadrao;
+            var produto = new Produto { Codigo = "P1", Nome = "Pizza", Status = status, SincronizarIfood = sincronizar, Adicional = adicional };
+            produto.Precos.Add(new ProdutoPreco { TabelaPreco__Ide = Guid.NewGuid(), Preco = 99M });
+            produto.Precos.Add(new ProdutoPreco { TabelaPreco__Ide = tabelaPadrao, Preco = decimal.Parse(preco, System.Globalization.CultureInfo.InvariantCulture) });
+
+            var request = new ProdutoRequest().createRequestForInsert(produto);
+
+            Assert.Equal(Math.Round(produto.Precos[1].Preco, 2), request.price.value);
+            Assert.Equal(availability, request.availability);
+            Assert.Equal("P1", request.externalCode);
+        }
+
+        [Theory]
+        [InlineData(0, "AVAILABLE")]
+        [InlineData(1, "UNAVAILABLE")]
+        public void CategoriaInsertFollowsClassificacaoStatus(int status, string availability)
+        {
+            var classificacao = new Classificacao_Mercadologica { Ide = Guid.NewGuid(), Nome = " Bebidas ", Status = status };
+
+            var request = new CategoriaRequest().createRequestForInsert(classificacao);
+
+            Assert.Equal(availability, request.availability);
+            Assert.Equal("Bebidas", request.name);
+            Assert.Equal(classificacao.Ide.ToString(), request.externalCode);
+        }
+
+        [Fact]
+        public void CustomerPhoneSplitsAreaAndNumberOrFails()
+        {
+            Assert.Equal("STORE", ShippingPhone.getCustomerPhone(string.Empty).type);
+
+            var phone = ShippingPhone.getCustomerPhone("11987654321");
+            Assert.Equal(("55", "11", "987654321"), (phone.countryCode, phone.areaCode, phone.number));
+            Assert.Equal("32345678", ShippingPhone.getCustomerPhone("1132345678").number);
+
+            Assert.Throws<ExceptionFP>(() => ShippingPhone.getCustomerPhone("119876543"));
+            Assert.Throws<ExceptionFP>(() => ShippingPhone.getCustomerPhone("119876543210"));
+        }
+
+        [Fact]
+        public void TokenRequestDecryptsStoredPassword()
+        {
+            ConnectionIfoodCore.get.PasswordRestaurante = Crypto.Criptografar("senha-do-restaurante");
+
+            Assert.NotEqual("senha-do-restaurante", ConnectionIfoodCore.get.PasswordRestaurante);
+            Assert.Equal("senha-do-restaurante", new TokenRequest().createRequest().password);
+        }
+    }
+}
