@@ -12,10 +12,10 @@ namespace ApiIfood.Utilities {
                 return;
 
             try {
-                string directory = AppDomain.CurrentDomain.BaseDirectory + @"\log\iFood";
+                string directory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "iFood");
                 Tool.createDirectory(directory);
 
-                using (var fs = File.Open(directory + @"\" + DateTime.Now.Date.ToString("yyyyMMdd") + ".txt", FileMode.Append))
+                using (var fs = File.Open(Path.Combine(directory, DateTime.Now.Date.ToString("yyyyMMdd") + ".txt"), FileMode.Append))
                     using (var sw = new StreamWriter(fs)) {
                         sw.WriteLine("DATA: " + DateTime.Now + Environment.NewLine + "URL: " + url + Environment.NewLine + "REQUEST: " + request + Environment.NewLine + "RESPONSE: " + response + Environment.NewLine);
                     }
@@ -28,10 +28,10 @@ namespace ApiIfood.Utilities {
                 return;
 
             try {
-                string directory = AppDomain.CurrentDomain.BaseDirectory + @"\log\iFood";
+                string directory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "iFood");
                 Tool.createDirectory(directory);
 
-                using (var fs = File.Open(directory + @"\" + DateTime.Now.Date.ToString("yyyyMMdd") + ".txt", FileMode.Append))
+                using (var fs = File.Open(Path.Combine(directory, DateTime.Now.Date.ToString("yyyyMMdd") + ".txt"), FileMode.Append))
                     using (var sw = new StreamWriter(fs)) {
                         sw.WriteLine("DATA: " + DateTime.Now + Environment.NewLine + "URL: " + url + Environment.NewLine +  "RESPONSE: " + response + Environment.NewLine);
                     }
