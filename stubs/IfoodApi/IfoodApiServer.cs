@@ -22,6 +22,7 @@ namespace IfoodApi
 
             authentication.Map(app);
             new Merchants(app.Configuration).Map(app);
+            new Catalogue(app.Configuration).Map(app);
             return app;
         }
 
