@@ -23,6 +23,9 @@ namespace IfoodApi
             authentication.Map(app);
             new Merchants(app.Configuration).Map(app);
             new Catalogue(app.Configuration).Map(app);
+            var orders = new Orders(app.Configuration);
+            orders.Map(app);
+            new Shipping(app.Configuration, orders).Map(app);
             return app;
         }
 
