@@ -33,9 +33,12 @@ namespace IfoodApi
             Results.Json(new { error = new { code, message } }, statusCode: status);
 
         public static RouteGroupBuilder MerchantGroup(WebApplication app, IConfiguration settings, string prefix) =>
-            app.MapGroup(prefix + "/merchants/{merchantId}").AddEndpointFilter(async (context, next) =>
-                context.HttpContext.Request.RouteValues["merchantId"]?.ToString() == settings["Merchant:Id"]
+            KnownGroup(app, prefix + "/merchants/{merchantId}", "merchantId", id => id == settings["Merchant:Id"], "Merchant não encontrado");
+
+        public static RouteGroupBuilder KnownGroup(WebApplication app, string pattern, string key, Func<string, bool> known, string notFound) =>
+            app.MapGroup(pattern).AddEndpointFilter(async (context, next) =>
+                known(context.HttpContext.Request.RouteValues[key]?.ToString())
                     ? await next(context)
-                    : Error(404, "NotFound", "Merchant não encontrado"));
+                    : Error(404, "NotFound", notFound));
     }
 }

@@ -59,10 +59,8 @@ namespace IfoodApi
         }
 
         public RouteGroupBuilder OrderGroup(WebApplication app, string prefix) =>
-            app.MapGroup(prefix + "/orders/{orderId}").AddEndpointFilter(async (context, next) =>
-                Guid.TryParse(context.HttpContext.Request.RouteValues["orderId"]?.ToString(), out Guid id) && kept.ContainsKey(id)
-                    ? await next(context)
-                    : IfoodApiServer.Error(404, "NotFound", "Pedido não encontrado"));
+            IfoodApiServer.KnownGroup(app, prefix + "/orders/{orderId}", "orderId",
+                orderId => Guid.TryParse(orderId, out Guid id) && kept.ContainsKey(id), "Pedido não encontrado");
 
         public void AddEvent(Guid orderId, string code, string fullCode)
         {
