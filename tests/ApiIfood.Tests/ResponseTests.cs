@@ -1,4 +1,6 @@
 using ApiIfood.Responses;
+using Newtonsoft.Json;
+using System;
 using Xunit;
 
 namespace ApiIfood.Tests
@@ -32,6 +34,15 @@ namespace ApiIfood.Tests
             Assert.True(methods[1].isCashOffline());
             Assert.False(methods[1].isIfoodOnline());
             Assert.True(methods[2].isPix());
+        }
+
+        [Fact]
+        public void DateConverterWritesTheDateAloneAndReadsDateAndTime()
+        {
+            var converter = new DateTimeJsonConverter();
+            Assert.Equal("\"2026-12-10\"", JsonConvert.SerializeObject(new DateTime(2026, 12, 10, 15, 30, 0), converter));
+            Assert.Equal(new DateTime(2026, 12, 10, 15, 30, 45), JsonConvert.DeserializeObject<DateTime>("\"2026-12-10 15:30:45\"", converter));
+            Assert.Equal("Expected date object value.", Assert.Throws<Exception>(() => JsonConvert.SerializeObject("2026-12-10", converter)).Message);
         }
     }
 }
