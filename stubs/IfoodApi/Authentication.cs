@@ -1,6 +1,8 @@
-// Stands in for the iFood merchant API's OAuth: user code, its portal page, tokens by code, by refresh and by password.
+// Stands in for the iFood merchant API's OAuth: user code, its portal page, tokens by code, by refresh and by password
+// (the secret and the password in the JSON body).
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
+using System.Text.Json.Nodes;
 
 namespace IfoodApi
 {
@@ -55,9 +57,9 @@ namespace IfoodApi
                 return client && (byCode || byRefresh) ? Token() : IfoodApiServer.Error(401, "Unauthorized", "Credenciais inválidas");
             });
 
-            app.MapPost("/oauth/token", (HttpRequest request) =>
-                request.Query["client_id"] == settings["ClientId"] && request.Query["client_secret"] == settings["ClientSecret"] &&
-                request.Query["username"] == settings["Username"] && request.Query["password"] == settings["Password"]
+            app.MapPost("/oauth/token", (HttpRequest request, JsonObject body) =>
+                request.Query["client_id"] == settings["ClientId"] && body["client_secret"]?.ToString() == settings["ClientSecret"] &&
+                request.Query["username"] == settings["Username"] && body["password"]?.ToString() == settings["Password"]
                     ? Token()
                     : IfoodApiServer.Error(401, "Unauthorized", "Usuário ou senha inválidos"));
         }

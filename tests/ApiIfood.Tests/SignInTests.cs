@@ -2,6 +2,7 @@ using ApiIfood.Providers;
 using ApiIfood.Requests;
 using Entity;
 using System;
+using System.IO;
 using Xunit;
 
 namespace ApiIfood.Tests
@@ -31,7 +32,21 @@ namespace ApiIfood.Tests
             connection.UsernameRestaurante = StandIn.Settings["Username"];
             connection.PasswordRestaurante = Crypto.Criptografar(StandIn.Settings["Password"]);
 
-            Assert.NotEmpty(new TokenProvider().postCredenciais(new TokenRequest().createRequest()).accessToken);
+            string log = Path.Combine(AppContext.BaseDirectory, "log", "iFood", DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            if (File.Exists(log))
+                File.Delete(log);
+            Login.get.VerboseMode = true;
+            try
+            {
+                Assert.NotEmpty(new TokenProvider().postCredenciais(new TokenRequest().createRequest()).accessToken);
+            }
+            finally
+            {
+                Login.get.VerboseMode = false;
+            }
+            string written = File.ReadAllText(log);
+            Assert.DoesNotContain(StandIn.Settings["ClientSecret"], written);
+            Assert.DoesNotContain(StandIn.Settings["Password"], written);
 
             connection.PasswordRestaurante = Crypto.Criptografar("senha-errada");
             var error = Assert.Throws<APIRequestException>(() => new TokenProvider().postCredenciais(new TokenRequest().createRequest()));

@@ -10,9 +10,7 @@ namespace ApiIfood.Providers.Parameters
             var request = entity as TokenRequest;
             API.addUriQueryParameter(requestUri, "client_id", request.client_id);
             API.addUriQueryParameter(requestUri, "grant_type", request.grant_type);
-            API.addUriQueryParameter(requestUri, "client_secret", request.client_secret);
             API.addUriQueryParameter(requestUri, "username", request.username);
-            API.addUriQueryParameter(requestUri, "password", request.password);
         }
 
         public static void addTokenAuthorizationCodeParameters(StringBuilder requestUri, ModelBaseIfood entity)
