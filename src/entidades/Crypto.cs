@@ -5,7 +5,8 @@ using System.Text;
 namespace Entity {
     public class Crypto {
 
-        private static readonly byte[] Chave = Encoding.UTF8.GetBytes("Entity.Crypto#ChaveSimetrica-256");
+        // The key comes from the environment: ENTITY_CRYPTO_KEY, Base64 of a 16, 24 or 32-byte AES key.
+        private static byte[] Chave => Convert.FromBase64String(Environment.GetEnvironmentVariable("ENTITY_CRYPTO_KEY"));
         private static readonly byte[] Vetor = Encoding.UTF8.GetBytes("Entity.Crypto#IV");
 
         public static string Criptografar(string texto) {

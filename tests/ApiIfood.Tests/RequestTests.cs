@@ -67,6 +67,17 @@ namespace ApiIfood.Tests
 
             Assert.NotEqual("senha-do-restaurante", ConnectionIfoodCore.get.PasswordRestaurante);
             Assert.Equal("senha-do-restaurante", new TokenRequest().createRequest().password);
+
+            string chave = Environment.GetEnvironmentVariable("ENTITY_CRYPTO_KEY");
+            Environment.SetEnvironmentVariable("ENTITY_CRYPTO_KEY", null);
+            try
+            {
+                Assert.Throws<ArgumentNullException>(() => Crypto.Criptografar("senha-do-restaurante"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ENTITY_CRYPTO_KEY", chave);
+            }
         }
     }
 }

@@ -8,10 +8,12 @@ using System;
 using System.Linq;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
 
 namespace ApiIfood.Tests
 {
-    // The iFood API stand-in, started on a loopback port before any test, and the library pointed at it once.
+    // The iFood API stand-in, started on a loopback port before any test, and the library pointed at it once;
+    // the stored password's key is made anew for each run.
     public static class StandIn
     {
         public static WebApplication App { get; private set; }
@@ -26,6 +28,7 @@ namespace ApiIfood.Tests
             ConnectionIfoodCore.get.ClientId = API.ClientId;
             ConnectionIfoodCore.get.ClientSecret = API.ClientSecret;
             ConnectionIfoodCore.get.MerchantId = Guid.Parse(Settings["Merchant:Id"]);
+            Environment.SetEnvironmentVariable("ENTITY_CRYPTO_KEY", Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)));
         }
 
         public static void SignIn()
