@@ -67,6 +67,7 @@ namespace ApiIfood.Tests
 
             Assert.NotEqual("senha-do-restaurante", ConnectionIfoodCore.get.PasswordRestaurante);
             Assert.Equal("senha-do-restaurante", new TokenRequest().createRequest().password);
+            Assert.NotEqual(Crypto.Criptografar("senha-do-restaurante"), ConnectionIfoodCore.get.PasswordRestaurante);
 
             string chave = Environment.GetEnvironmentVariable("ENTITY_CRYPTO_KEY");
             Environment.SetEnvironmentVariable("ENTITY_CRYPTO_KEY", null);
