@@ -7,6 +7,6 @@ namespace ApiIfood.Requests
         public static string orderUriv1 = API.NewUrl + "order/" + VERSAO_1 + "orders";
         public static string confirmUri = "confirm";
         public static string dispatchUri = "dispatch";
-        public static string readyToPickup = "readyToPickup ";
+        public static string readyToPickup = "readyToPickup";
     }
 }
