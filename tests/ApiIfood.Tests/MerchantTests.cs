@@ -45,9 +45,7 @@ namespace ApiIfood.Tests
         [Fact]
         public void RequestLogIsWrittenOnlyInVerboseMode()
         {
-            string log = Path.Combine(AppContext.BaseDirectory, "log", "iFood", DateTime.Now.ToString("yyyyMMdd") + ".txt");
-            if (File.Exists(log))
-                File.Delete(log);
+            string log = StandIn.EmptyLog();
             try
             {
                 Entity.Login.get.VerboseMode = true;

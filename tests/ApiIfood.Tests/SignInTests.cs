@@ -32,9 +32,7 @@ namespace ApiIfood.Tests
             connection.UsernameRestaurante = StandIn.Settings["Username"];
             connection.PasswordRestaurante = Crypto.Criptografar(StandIn.Settings["Password"]);
 
-            string log = Path.Combine(AppContext.BaseDirectory, "log", "iFood", DateTime.Now.ToString("yyyyMMdd") + ".txt");
-            if (File.Exists(log))
-                File.Delete(log);
+            string log = StandIn.EmptyLog();
             Login.get.VerboseMode = true;
             try
             {

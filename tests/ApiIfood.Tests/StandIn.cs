@@ -5,6 +5,7 @@ using IfoodApi;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Configuration;
 using System;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
@@ -40,6 +41,15 @@ namespace ApiIfood.Tests
             using (var portal = new HttpClient())
                 connection.authorizationCode = portal.GetStringAsync(code.verificationUrlComplete).Result;
             Keep(new TokenProvider().postCredenciaisAccessToken(new OauthRequest().createRequestAccessToken()));
+        }
+
+        // Today's request log (ToolIfood writes it in verbose mode), deleted so that a test reads only what it writes.
+        public static string EmptyLog()
+        {
+            string log = Path.Combine(AppContext.BaseDirectory, "log", "iFood", DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            if (File.Exists(log))
+                File.Delete(log);
+            return log;
         }
 
         public static void Keep(TokenResponse token)
