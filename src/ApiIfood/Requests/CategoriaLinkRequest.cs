@@ -14,26 +14,26 @@ namespace ApiIfood.Requests
         public int order { get; set; }
         public CategoriaLinkRequest createLinkRequest(Produto produto)
         {
-            var categoriaRequest = new CategoriaLinkRequest();
+            var categoriaLinkRequest = new CategoriaLinkRequest();
 
 
-            categoriaRequest.merchantId = ConnectionIfoodCore.get.MerchantId;
-            categoriaRequest.externalCode = produto.Codigo;
-            categoriaRequest.order = 0;
+            categoriaLinkRequest.merchantId = ConnectionIfoodCore.get.MerchantId;
+            categoriaLinkRequest.externalCode = produto.Codigo;
+            categoriaLinkRequest.order = 0;
 
-            return categoriaRequest;
+            return categoriaLinkRequest;
         }
 
         public CategoriaLinkRequest createUnlinkRequest(Produto produto)
         {
-            var categoriaRequest = new CategoriaLinkRequest();
+            var categoriaLinkRequest = new CategoriaLinkRequest();
 
 
-            categoriaRequest.merchantId = ConnectionIfoodCore.get.MerchantId;
-            categoriaRequest.externalCode = produto.Codigo;
-            categoriaRequest.order = 0;
+            categoriaLinkRequest.merchantId = ConnectionIfoodCore.get.MerchantId;
+            categoriaLinkRequest.externalCode = produto.Codigo;
+            categoriaLinkRequest.order = 0;
 
-            return categoriaRequest;
+            return categoriaLinkRequest;
         }
     }
 }
