@@ -22,14 +22,12 @@ namespace ApiIfood {
         public static string GrantType = "authorization_code";
         public static string ClientId {
             get {
-                string Id = ConnectionIfoodCore.get.ModoDebug == true ? "DEBUG_CLIENT_ID_PLACEHOLDER" : "CLIENT_ID_PLACEHOLDER";
-                return Id;
+                return ConnectionIfoodCore.get.ModoDebug ? "DEBUG_CLIENT_ID_PLACEHOLDER" : "CLIENT_ID_PLACEHOLDER";
             }
         }
         public static string ClientSecret {
             get {
-                string Secret = ConnectionIfoodCore.get.ModoDebug == true ? "DEBUG_CLIENT_SECRET_PLACEHOLDER" : "CLIENT_SECRET_PLACEHOLDER";
-                return Secret;
+                return ConnectionIfoodCore.get.ModoDebug ? "DEBUG_CLIENT_SECRET_PLACEHOLDER" : "CLIENT_SECRET_PLACEHOLDER";
             }
         }
         public TimeSpan TIMEOUT = TimeSpan.FromSeconds(30);
@@ -71,7 +69,7 @@ namespace ApiIfood {
 
                 httpClient.Timeout = this.TIMEOUT;
 
-                HttpResponseMessage response = new HttpResponseMessage();
+                HttpResponseMessage response;
 
                 if (method.Equals(HttpMethod.Post))
                     response = httpClient.PostAsync(requestUri.ToString(), content).Result;
@@ -88,8 +86,7 @@ namespace ApiIfood {
 
                     int statusCode = response.StatusCode.toInt();
 
-                    HttpContent requestBody = response.Content;
-                    string responseBody = requestBody.ReadAsStringAsync().Result;
+                    string responseBody = response.Content.ReadAsStringAsync().Result;
 
                     ToolIfood.saveLogRequest(requestUri.ToString(), responseBody);
 
@@ -120,13 +117,10 @@ namespace ApiIfood {
 
         protected List<T> requestGetList<T>(StringBuilder requestUri) where T : BaseResponse, new() {
             try {
-                HttpContent content = new StringContent("");
-
                 HttpClient httpClient = this.createHttpClient(CONTENT_TYPE.APPLICATION_JSON);
 
                 using (HttpResponseMessage response = httpClient.GetAsync(requestUri.ToString()).Result) {
-                    HttpContent requestBody = response.Content;
-                    string responseBody = requestBody.ReadAsStringAsync().Result;
+                    string responseBody = response.Content.ReadAsStringAsync().Result;
 
                     ToolIfood.saveLogRequest(requestUri.ToString(), responseBody);
 
