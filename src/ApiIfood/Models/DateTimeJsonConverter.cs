@@ -5,8 +5,7 @@ using System.Globalization;
 namespace ApiIfood {
     public class DateTimeJsonConverter : JsonConverter {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) {
-            if (value is DateTime) {
-                var date = (DateTime)value;
+            if (value is DateTime date) {
                 writer.WriteValue(
                         string.Format("{0:yyyy-MM-dd}", date));
             } else {
@@ -17,8 +16,7 @@ namespace ApiIfood {
         public override object ReadJson(JsonReader reader,
                         Type objectType, object existingValue, JsonSerializer serializer) {
             var data = (string)reader.Value;
-            var dia = DateTime.ParseExact(data, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-            return dia;
+            return DateTime.ParseExact(data, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         public override bool CanConvert(Type objectType) {

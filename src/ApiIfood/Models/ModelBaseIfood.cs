@@ -15,7 +15,6 @@ namespace ApiIfood {
             var serializeSettings = new JsonSerializerSettings();
             serializeSettings.MissingMemberHandling = MissingMemberHandling.Ignore;
             serializeSettings.NullValueHandling = NullValueHandling.Ignore;
-            serializeSettings.MissingMemberHandling = MissingMemberHandling.Ignore;
             serializeSettings.TypeNameHandling = TypeNameHandling.Auto;
             serializeSettings.ContractResolver = new CamelCasePropertyNamesContractResolver();
             try {
