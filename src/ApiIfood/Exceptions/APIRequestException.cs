@@ -18,7 +18,7 @@ namespace ApiIfood {
         private static string BuildMessage(int httpStatusCode, ErrorResponse error) {
           if (error == null) return string.Format("Erro na requisição (HTTP Status Code {0})", httpStatusCode);
           var message = string.Format("Erro na requisição (HTTP Status Code {0}): {1}", httpStatusCode, error.error.message.isEmpty()? error.message : error.error.message);
-          if (error.details.isEmpty() == true) return message;
+          if (error.details.isEmpty()) return message;
           return message + "\nDetalhes:\n" + String.Join("\n", error.details);
         }
     }
