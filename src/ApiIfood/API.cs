@@ -237,7 +237,7 @@ namespace ApiIfood {
                         var keyValues = request.ToKeyValue();
                         content = new FormUrlEncodedContent(keyValues);
                     } else if (typeRequest.Equals(CONTENT_TYPE.MULTIPART_FORM_DATA)) {
-                        content = (object)request as HttpContent;
+                        content = request as HttpContent;
                     }
                 }
                 return this.makeRequest<T>(HttpMethod.Delete, content, requestUri);
