@@ -117,8 +117,7 @@ namespace ApiIfood {
 
         protected List<T> requestGetList<T>(StringBuilder requestUri) where T : BaseResponse, new() {
             try {
-                HttpClient httpClient = this.createHttpClient(CONTENT_TYPE.APPLICATION_JSON);
-
+                using (HttpClient httpClient = this.createHttpClient(CONTENT_TYPE.APPLICATION_JSON))
                 using (HttpResponseMessage response = httpClient.GetAsync(requestUri.ToString()).Result) {
                     string responseBody = response.Content.ReadAsStringAsync().Result;
 
