@@ -76,9 +76,9 @@ namespace ApiIfood {
                 else if (method.Equals(HttpMethod.Put))
                     response = httpClient.PutAsync(requestUri.ToString(), content).Result;
                 else if (method.Equals(HttpMethod.Get))
-                    response = httpClient.GetAsync(requestUri.ToString()).Result;
+                    response = httpClient.SendAsync(new HttpRequestMessage(method, requestUri.ToString()) { Content = content }).Result;
                 else if (method.Equals(HttpMethod.Delete))
-                    response = httpClient.DeleteAsync(requestUri.ToString()).Result;
+                    response = httpClient.SendAsync(new HttpRequestMessage(method, requestUri.ToString()) { Content = content }).Result;
                 else
                     response = httpClient.PatchAsync(requestUri.ToString(), content).Result;
 
@@ -102,7 +102,7 @@ namespace ApiIfood {
 
         public T requestGet<T, K>(StringBuilder requestUri, K request = null) where T : BaseResponse, new() where K : ModelBaseIfood, new() {
             try {
-                HttpContent content = new StringContent("");
+                HttpContent content = null;
 
                 if (request != null) {
                     string jsonRequest = JsonConvert.SerializeObject(request);
@@ -226,7 +226,7 @@ namespace ApiIfood {
 
         public T requestDelete<T, K>(StringBuilder requestUri, CONTENT_TYPE typeRequest, List<K> request = null) where T : BaseResponse, new() where K : ModelBaseIfood, new() {
             try {
-                HttpContent content = new StringContent("", Encoding.UTF8, typeRequest.toStringDescription());
+                HttpContent content = null;
 
                 if (request != null) {
                     if (typeRequest.Equals(CONTENT_TYPE.APPLICATION_JSON)) {

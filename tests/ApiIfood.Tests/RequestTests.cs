@@ -1,8 +1,16 @@
 using ApiIfood;
+using ApiIfood.Enums;
 using ApiIfood.Requests;
 using ApiIfood.Requests.Shipping;
+using ApiIfood.Responses;
 using Entity;
+using Microsoft.AspNetCore.Builder;
+using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
 using Util.Exceptions;
 using Xunit;
 
@@ -79,6 +87,23 @@ namespace ApiIfood.Tests
             {
                 Environment.SetEnvironmentVariable("ENTITY_CRYPTO_KEY", chave);
             }
+        }
+
+        [Fact]
+        public void GetSendsTheRequestItIsGiven()
+        {
+            var bodies = new List<string>();
+            var server = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
+            server.Run(async context => bodies.Add(await new StreamReader(context.Request.Body).ReadToEndAsync()));
+            server.StartAsync().Wait();
+            var uri = new StringBuilder(server.Urls.First());
+            var pausa = new MerchantRequest { description = "Pausa" };
+            var api = new API();
+
+            api.requestGet<MerchantResponse, MerchantRequest>(uri, pausa);
+            server.StopAsync().Wait();
+
+            Assert.Equal(JsonConvert.SerializeObject(pausa), bodies[0]);
         }
     }
 }
