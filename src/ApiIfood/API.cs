@@ -3,6 +3,7 @@ using ApiIfood.Utilities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -169,7 +170,10 @@ namespace ApiIfood {
                         IDictionary<string, string> keyValues = request.ToKeyValue();
                         content = new FormUrlEncodedContent(keyValues);
                     } else if (typeRequest.Equals(CONTENT_TYPE.MULTIPART_FORM_DATA)) {
-                        content = request as HttpContent;
+                        MultipartFormDataContent multiPartContent = new MultipartFormDataContent();
+                        foreach (KeyValuePair<string, string> keyValue in request.ToKeyValue())
+                            multiPartContent.Add(new StringContent(keyValue.Value), keyValue.Key);
+                        content = multiPartContent;
                     }
                 }
 
@@ -236,7 +240,10 @@ namespace ApiIfood {
                         var keyValues = request.ToKeyValue();
                         content = new FormUrlEncodedContent(keyValues);
                     } else if (typeRequest.Equals(CONTENT_TYPE.MULTIPART_FORM_DATA)) {
-                        content = request as HttpContent;
+                        MultipartFormDataContent multiPartContent = new MultipartFormDataContent();
+                        foreach (KeyValuePair<string, string> keyValue in request.SelectMany(item => item.ToKeyValue()))
+                            multiPartContent.Add(new StringContent(keyValue.Value), keyValue.Key);
+                        content = multiPartContent;
                     }
                 }
                 return this.makeRequest<T>(HttpMethod.Delete, content, requestUri);

@@ -90,7 +90,7 @@ namespace ApiIfood.Tests
         }
 
         [Fact]
-        public void GetSendsTheRequestItIsGiven()
+        public void GetAndMultipartSendTheRequestTheyAreGiven()
         {
             var bodies = new List<string>();
             var server = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
@@ -101,9 +101,12 @@ namespace ApiIfood.Tests
             var api = new API();
 
             api.requestGet<MerchantResponse, MerchantRequest>(uri, pausa);
+            api.requestDelete<MerchantResponse, MerchantRequest>(uri, CONTENT_TYPE.MULTIPART_FORM_DATA, new List<MerchantRequest> { pausa });
+            api.requestPost<MerchantResponse, MerchantRequest>(uri, CONTENT_TYPE.MULTIPART_FORM_DATA, pausa);
             server.StopAsync().Wait();
 
             Assert.Equal(JsonConvert.SerializeObject(pausa), bodies[0]);
+            Assert.All(bodies.Skip(1), body => Assert.Contains("name=description\r\n\r\nPausa\r\n", body));
         }
     }
 }
