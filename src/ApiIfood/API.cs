@@ -237,7 +237,7 @@ namespace ApiIfood {
                         string jsonRequest = JsonConvert.SerializeObject(request);
                         content = new StringContent(jsonRequest, Encoding.UTF8, CONTENT_TYPE.APPLICATION_JSON.toStringDescription());
                     } else if (typeRequest.Equals(CONTENT_TYPE.AplicationUrlEncoded)) {
-                        var keyValues = request.ToKeyValue();
+                        var keyValues = request.SelectMany(item => item.ToKeyValue());
                         content = new FormUrlEncodedContent(keyValues);
                     } else if (typeRequest.Equals(CONTENT_TYPE.MULTIPART_FORM_DATA)) {
                         MultipartFormDataContent multiPartContent = new MultipartFormDataContent();

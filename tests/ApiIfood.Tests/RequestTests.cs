@@ -90,7 +90,7 @@ namespace ApiIfood.Tests
         }
 
         [Fact]
-        public void GetAndMultipartSendTheRequestTheyAreGiven()
+        public void GetDeleteAndMultipartSendTheRequestTheyAreGiven()
         {
             var bodies = new List<string>();
             var server = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
@@ -101,12 +101,14 @@ namespace ApiIfood.Tests
             var api = new API();
 
             api.requestGet<MerchantResponse, MerchantRequest>(uri, pausa);
+            api.requestDelete<MerchantResponse, MerchantRequest>(uri, CONTENT_TYPE.AplicationUrlEncoded, new List<MerchantRequest> { pausa });
             api.requestDelete<MerchantResponse, MerchantRequest>(uri, CONTENT_TYPE.MULTIPART_FORM_DATA, new List<MerchantRequest> { pausa });
             api.requestPost<MerchantResponse, MerchantRequest>(uri, CONTENT_TYPE.MULTIPART_FORM_DATA, pausa);
             server.StopAsync().Wait();
 
             Assert.Equal(JsonConvert.SerializeObject(pausa), bodies[0]);
-            Assert.All(bodies.Skip(1), body => Assert.Contains("name=description\r\n\r\nPausa\r\n", body));
+            Assert.Equal("description=Pausa&interruptionId=" + Guid.Empty, bodies[1]);
+            Assert.All(bodies.Skip(2), body => Assert.Contains("name=description\r\n\r\nPausa\r\n", body));
         }
     }
 }
