@@ -170,10 +170,7 @@ namespace ApiIfood {
                         IDictionary<string, string> keyValues = request.ToKeyValue();
                         content = new FormUrlEncodedContent(keyValues);
                     } else if (typeRequest.Equals(CONTENT_TYPE.MULTIPART_FORM_DATA)) {
-                        MultipartFormDataContent multiPartContent = new MultipartFormDataContent();
-                        foreach (KeyValuePair<string, string> keyValue in request.ToKeyValue())
-                            multiPartContent.Add(new StringContent(keyValue.Value), keyValue.Key);
-                        content = multiPartContent;
+                        content = this.getMultiPartContent(request.ToKeyValue());
                     }
                 }
 
@@ -240,10 +237,7 @@ namespace ApiIfood {
                         var keyValues = request.SelectMany(item => item.ToKeyValue());
                         content = new FormUrlEncodedContent(keyValues);
                     } else if (typeRequest.Equals(CONTENT_TYPE.MULTIPART_FORM_DATA)) {
-                        MultipartFormDataContent multiPartContent = new MultipartFormDataContent();
-                        foreach (KeyValuePair<string, string> keyValue in request.SelectMany(item => item.ToKeyValue()))
-                            multiPartContent.Add(new StringContent(keyValue.Value), keyValue.Key);
-                        content = multiPartContent;
+                        content = this.getMultiPartContent(request.SelectMany(item => item.ToKeyValue()));
                     }
                 }
                 return this.makeRequest<T>(HttpMethod.Delete, content, requestUri);
@@ -255,6 +249,13 @@ namespace ApiIfood {
         private T getResponse<T>(string responseBody) => ModelBaseIfood.FromJson<T>(responseBody);
 
         private List<T> getResponseList<T>(string responseBody) => ModelBaseIfood.ListFromJson<T>(responseBody);
+
+        private MultipartFormDataContent getMultiPartContent(IEnumerable<KeyValuePair<string, string>> keyValues) {
+            MultipartFormDataContent multiPartContent = new MultipartFormDataContent();
+            foreach (KeyValuePair<string, string> keyValue in keyValues)
+                multiPartContent.Add(new StringContent(keyValue.Value), keyValue.Key);
+            return multiPartContent;
+        }
         
         protected void addRequestParameters(StringBuilder requestUri, REQUEST_TYPE requestType, ModelBaseIfood entity) {
             
